@@ -1,0 +1,6 @@
+namespace Vallerel.Misc.VBS
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}
