@@ -77,7 +77,7 @@ namespace Vallerel.Misc.VBS
             LicenseMode mode = LicenseController.GetLicenseController().GetLicenseMode();
             StringBuilder sb = new StringBuilder();
 
-            if (mode == LicenseMode.TRIAL)
+            if (mode == LicenseMode.Trial)
             {
                 // Clearing is needed if the builder is ever reused; here it is always new.
                 sb.Clear();

@@ -64,7 +64,7 @@ namespace Vallerel.Misc.VBS
                     FlushComments(ref trans);
                     AdjustCSharp(ref trans);
                     
-                    if(LicenseController.GetLicenseController().GetLicenseMode() == LicenseMode.TRIAL) {
+                    if(LicenseController.GetLicenseController().GetLicenseMode() == LicenseMode.Trial) {
                         CreateTrialOutput(ref trans);
                     }
 
