@@ -8,14 +8,11 @@ namespace FastColoredTextBoxNS
 {
     public enum HighlightingRangeType
     {
-        ChangedRange,
-        VisibleRange,
-        AllTextRange
+        VisibleRange
     }
 
     public enum Language
     {
-        Custom,
         CSharp,
         VB
     }

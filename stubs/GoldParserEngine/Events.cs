@@ -51,12 +51,6 @@ namespace com.calitha.goldparser
 
     public class AcceptEventArgs : EventArgs
     {
-        internal AcceptEventArgs(NonterminalToken token)
-        {
-            Token = token;
-        }
-
-        public NonterminalToken Token { get; private set; }
     }
 
     public class ParseErrorEventArgs : EventArgs

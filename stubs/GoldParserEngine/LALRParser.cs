@@ -13,9 +13,7 @@ namespace com.calitha.goldparser
     {
         public enum StoreTokensMode
         {
-            Always,
-            NoUserObject,
-            Never
+            Always
         }
 
         private readonly CGTReader tables;
@@ -79,7 +77,7 @@ namespace com.calitha.goldparser
                 else if (action == CGTReader.Accept)
                 {
                     var root = (NonterminalToken)tokens.Peek();
-                    OnAccept?.Invoke(this, new AcceptEventArgs(root));
+                    OnAccept?.Invoke(this, new AcceptEventArgs());
                     return root;
                 }
                 else
@@ -98,7 +96,7 @@ namespace com.calitha.goldparser
                     }
                     else
                     {
-                        var token = new NonterminalToken(rule, StoreTokens == StoreTokensMode.Never ? new Token[0] : children);
+                        var token = new NonterminalToken(rule, children);
                         OnReduce?.Invoke(this, new ReduceEventArgs(token));
                         reduced = token;
                     }
@@ -196,7 +194,7 @@ namespace com.calitha.goldparser
                     lineStart = counted + 1;
                 }
             }
-            return new Location(index, line, index - lineStart);
+            return new Location(line, index - lineStart);
         }
     }
 }

@@ -74,14 +74,11 @@ namespace com.calitha.goldparser
     /// </summary>
     public class Location
     {
-        internal Location(int position, int lineNr, int columnNr)
+        internal Location(int lineNr, int columnNr)
         {
-            Position = position;
             LineNr = lineNr;
             ColumnNr = columnNr;
         }
-
-        public int Position { get; private set; }
 
         public int LineNr { get; private set; }
 
@@ -130,10 +127,5 @@ namespace com.calitha.goldparser
         public Rule Rule { get; private set; }
 
         public Token[] Tokens { get; private set; }
-
-        public override string ToString()
-        {
-            return Symbol.ToString();
-        }
     }
 }
