@@ -81,6 +81,43 @@ namespace Vallerel.Misc.VBS
         }
 
         [Fact]
+        public void ParsesEveryConstructOfTheScripts()
+        {
+            string[] lines = Convert(
+                "Option Explicit",
+                "On Error Resume Next",
+                "Const MAX = 10, NAME = \"x\"",
+                "Dim a, b, arr(5)",
+                "ReDim Preserve arr(20)",
+                "Function GetName(ByVal oDevice, ByRef sText)",
+                "  GetName = oDevice.Spec(\"A\").Value & \"\"\"\" & -a ^ 2 \\ 3 Mod 2 * 1.5 / 4",
+                "  If Not a Is Nothing Or b Is Not Empty Then Exit Function Else a = Null",
+                "End Function",
+                "Sub Main",
+                "  Set o = New Collection",
+                "  oDevice.Spec(\"A\").Value = 5",
+                "  Call DoIt(a, b) : DoIt a, b : DoIt(a) : DoIt() : DoIt : oDevice.Spec(1).Update",
+                "  For Each x In o : If x >= 1 Then Exit For",
+                "  Next",
+                "  For i = 1 To 3 : Next",
+                "  Do While a < 1 : Exit Do : Loop",
+                "  Do : Loop Until a <= 0 Or a => 1 And a =< 2 And a <> 3 And a > 4",
+                "  While True : WEnd",
+                "  Select Case a : Case 1, 2 : b = False : Case Else : End Select",
+                "  If a = 1 Then",
+                "  ElseIf a = 2 Then b = 1",
+                "  ElseIf a = 3 Then",
+                "  Else",
+                "  End If",
+                "  On Error GoTo 0",
+                "End Sub",
+                "Private Sub Other() Exit Sub End Sub");
+
+            Assert.DoesNotContain(lines, l => l.StartsWith("// Because of"));
+            Assert.Contains(lines, l => l.StartsWith("private void Main"));
+        }
+
+        [Fact]
         public void ReportsASyntaxError()
         {
             string[] lines = Convert("x = 1", "y = )");
