@@ -25,7 +25,10 @@ namespace com.calitha.goldparser
         private readonly List<Rule> rules = new List<Rule>();
 
         internal List<KeyValuePair<Symbol, Regex>> Patterns { get; } = new List<KeyValuePair<Symbol, Regex>>();
-        internal List<Symbol> Literals { get; } = new List<Symbol>();
+        internal IEnumerable<Symbol> Literals
+        {
+            get { return literals.Values; }
+        }
         internal Symbol Eof { get; private set; }
         internal Symbol Error { get; private set; }
         internal Symbol Whitespace { get; private set; }
@@ -194,7 +197,6 @@ namespace com.calitha.goldparser
             {
                 literal = AddSymbol(text, true);
                 literals[text] = literal;
-                Literals.Add(literal);
             }
             return literal;
         }
