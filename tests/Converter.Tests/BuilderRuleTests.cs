@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Vallerel.Misc.VBS
@@ -102,7 +103,7 @@ namespace Vallerel.Misc.VBS
                 "' at the end");
 
             Assert.Equal(new[] { "// one", "int x = 1;", "// before y", "//", "//  \u007c still before y", "", "int y = 2;", "// at the end" },
-                System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(lines, 9), 8)));
+                lines.Skip(9).Take(8));;
         }
     }
 }
