@@ -103,7 +103,7 @@ namespace Vallerel.Misc.VBS
                 "' at the end");
 
             Assert.Equal(new[] { "// one", "int x = 1;", "// before y", "//", "//  \u007c still before y", "", "int y = 2;", "// at the end" },
-                lines.Skip(9).Take(8));;
+                lines.Skip(9).Take(8));
         }
     }
 }
