@@ -1,5 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
+using com.calitha.goldparser;
 
 namespace Vallerel.Misc.VBS
 {
@@ -11,7 +12,10 @@ namespace Vallerel.Misc.VBS
         protected override string GetTemplateString() {
                 switch (_typestr) {
                     case "<NotExpr> ::= Not <NotExpr>":
-                        return "!@1";
+                        // Not takes in a whole comparison, but C#'s ! binds tighter, so a
+                        // comparison is grouped.
+                        NonterminalToken operand = (NonterminalToken)_reduction.Tokens[1];
+                        return operand.Tokens.Length == 1 && ((NonterminalToken)operand.Tokens[0]).Tokens.Length > 1 ? "!(@1)" : "!@1";
                     case "<ConcatExpr> ::= <ConcatExpr> & <AddExpr>":
                         return "@0 + @2";
                     case "<CompareExpr> ::= <CompareExpr> Is <ConcatExpr>":
@@ -67,28 +71,28 @@ namespace Vallerel.Misc.VBS
                     }
                     break;
                 case "<CompareExpr> ::= <CompareExpr> > <ConcatExpr>":
-                    Regex myRegex2 = new Regex(@"Len\((?<expr>[^ \(\)\.]*)\)\s*>\s*0");
+                    Regex myRegex2 = new Regex(@"^Len\((?<expr>[^ \(\)\.]*)\)\s*>\s*0$");
                     if (myRegex2.Match(_transformation).Success)
                     {
                         _transformation = myRegex2.Replace( _transformation, "!String.IsNullOrEmpty($1)" );
                     }
                     break;
                 case "<CompareExpr> ::= <CompareExpr> <> <ConcatExpr>":
-                    Regex myRegex3 = new Regex(@"(?<expr>[^ \(\)\.]*)\s*!=\s*\""\""");
+                    Regex myRegex3 = new Regex(@"^(?<expr>[^ \(\)\.]*)\s*!=\s*\""\""$");
                     if (myRegex3.Match(_transformation).Success)
                     {
                         _transformation = myRegex3.Replace( _transformation, "!String.IsNullOrEmpty($1)" );
                     }
                     break;
                 case "<CompareExpr> ::= <CompareExpr> = <ConcatExpr>":
-                    Regex myRegex4 = new Regex(@"Len\((?<expr>[^ \(\)\.]*)\)\s*==\s*0");
+                    Regex myRegex4 = new Regex(@"^Len\((?<expr>[^ \(\)\.]*)\)\s*==\s*0$");
                     if (myRegex4.Match(_transformation).Success)
                     {
                         _transformation = myRegex4.Replace(_transformation, "String.IsNullOrEmpty($1)");
                         // When the Len form matches, the empty-string check is skipped.
                         break;
                     }
-                    Regex myRegex5 = new Regex(@"(?<expr>[^ \(\)\.]*)\s*==\s*\""\""");
+                    Regex myRegex5 = new Regex(@"^(?<expr>[^ \(\)\.]*)\s*==\s*\""\""$");
                     if (myRegex5.Match(_transformation).Success)
                     {
                         _transformation = myRegex5.Replace(_transformation, "String.IsNullOrEmpty($1)");

@@ -54,10 +54,14 @@ namespace Vallerel.Misc.VBS
             string[] lines = Convert(
                 "If Not (oItem Is Nothing) And s <> \"\" Or Len(t) > 0 Then x = 1",
                 "If a Is Not b Then y = \"say \"\"hi\"\" \\ bye\" & Null",
+                "If Not oItem Is Nothing Then x = 2",
+                "If oItem.name <> \"\" Or oItem.label = \"\" Then x = 3",
                 "z = True");
 
             Assert.Contains("if ((oItem != null) && !String.IsNullOrEmpty(s) || !String.IsNullOrEmpty(t)) int x = 1;", lines);
             Assert.Contains("if (a != b) object y = \"say \\\"hi\\\" \\\\ bye\" + null;", lines);
+            Assert.Contains("if (oItem != null) x = 2;", lines);
+            Assert.Contains("if (oItem.Name != \"\" || oItem.Label == \"\") x = 3;", lines);
             Assert.Contains("bool z = true;", lines);
         }
 
