@@ -16,7 +16,7 @@ namespace Vallerel.Misc.VBS
 				case "<IfStmt> ::= If <Expr> Then <NL> <BlockStmtList> <ElseStmtList> End If <NL>":
 					return "@3if @1\\n{\\n@4@8}\\n@5\\n";
 				case "<IfStmt> ::= If <Expr> Then <InlineStmt> <ElseOpt> <EndIfOpt> <NL>":
-					return "@6if @1 @3\\n";
+					return "@6if @1 @3\\n@4\\n";
 				case "<ElseStmtList> ::= ElseIf <Expr> Then <NL> <BlockStmtList> <ElseStmtList>":
 					return "@3else if @1\\n{@4}\\n@5\\n";
 				case "<ElseStmtList> ::= ElseIf <Expr> Then <InlineStmt> <NL> <ElseStmtList>":

@@ -69,8 +69,9 @@ namespace Vallerel.Misc.VBS
 				case "<ExitStmt> ::= Exit For":
 					return "break;";
 				case "<ExitStmt> ::= Exit Property":
-				case "<ExitStmt> ::= Exit Function":
 					return "return;";
+				case "<ExitStmt> ::= Exit Function":
+					return "return null;";
 				case "<ExitStmt> ::= Exit Sub":
 					return "return;";
 			}

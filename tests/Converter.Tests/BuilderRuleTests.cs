@@ -76,7 +76,7 @@ namespace Vallerel.Misc.VBS
                 "  nTotal = 2",
                 "  sName = oDevice.name",
                 "  Set oList = New Collection",
-                "  If a Then Exit Function",
+                "  If a Then Exit Function Else a = 2",
                 "End Function",
                 "Sub Other",
                 "  nTotal = 3",
@@ -89,7 +89,8 @@ namespace Vallerel.Misc.VBS
             Assert.Contains("    nTotal = 2;", lines);
             Assert.Contains("    string sName = oDevice.Name;", lines);
             Assert.Contains("    var oList = new Collection;", lines);
-            Assert.Contains("    if (a) return;", lines);
+            Assert.Contains("    if (a) return null;", lines);
+            Assert.Contains("    else a = 2;", lines);
             Assert.Contains("private void Other", lines);
             Assert.Contains("    int nTotal = 3;", lines);
         }
