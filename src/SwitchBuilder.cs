@@ -12,9 +12,10 @@ namespace Vallerel.Misc.VBS
 		{
 			// The break goes before any trailing blank or // comment lines, so comments that
 			// belong after the case stay below it.
-			if(string.Equals(_typestr, "<CaseStmtList> ::= Case <ExprList> <NLOpt> <BlockStmtList> <CaseStmtList>"))
+			if(string.Equals(_typestr, "<CaseStmtList> ::= Case <ExprList> <NLOpt> <BlockStmtList> <CaseStmtList>")
+				|| string.Equals(_typestr, "<CaseStmtList> ::= Case Else <NLOpt> <BlockStmtList>"))
 			{
-				string[] lines = _data[3].Split('\n');
+				string[] lines = _data[3].Replace("\r", "").Split('\n');
 				int li = -1;
 				// Walks back from the end. li ends up at the first line of the trailing run of
 				// blank or comment lines.

@@ -45,7 +45,7 @@ namespace Vallerel.Misc.VBS
             Assert.Contains("switch (n)", lines);
             Assert.Contains("    case 1,2:", lines);
             Assert.Equal("    break;", lines[System.Array.IndexOf(lines, "    case 1,2:") + 2]);
-            Assert.Contains("    default:", lines);
+            Assert.Equal("    break;", lines[System.Array.IndexOf(lines, "    default:") + 2]);
         }
 
         [Fact]
