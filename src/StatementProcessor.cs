@@ -2143,10 +2143,9 @@ namespace Vallerel.Misc.VBS {
 
 
 				// reset
-				if( (c == '(' || c == ' ' || c == '!') && !isString ) {
-						// '(', space and '!' start a new operand, so the next identifier is looked
-						// up as a variable. Other separators, such as ',' or '+', do not change
-						// the mode.
+				if( (c == '(' || c == ' ' || c == '!' || c == ',' || "+-*/=<>&|".IndexOf(c) >= 0) && !isString ) {
+						// '(', space, '!', ',' and the operators start a new operand, so the next
+						// identifier is looked up as a variable.
 						isVariable = true;
 						isSymbol = false;
 					isTLV = true;
@@ -2165,8 +2164,9 @@ namespace Vallerel.Misc.VBS {
 
 			}
 				// Updated for every character, including those inside strings, so the escape check
-				// always sees the true predecessor.
-				last = c;
+				// always sees the true predecessor. A backslash escaped by the one before it
+				// escapes nothing, so "C:\\" ends at its quote.
+				last = (c == '\\' && last == '\\') ? ' ' : c;
 
 
 				// Terminators, operators and all string content are copied here in their original

@@ -15,6 +15,8 @@ namespace Vallerel.Misc.VBS
             Assert.Equal("x = oDevice.FullName() + oDevice.Label;", Process("x = oDevice.fullname + oDevice.LABEL;"));
             Assert.Equal("oDevice.FullName(1).Label", Process("oDevice.fullname(1).label"));
             Assert.Equal("MsgBox(\"oDevice.fullname \\\" oDevice.label\", oDevice.Label)", Process("MsgBox(\"oDevice.fullname \\\" oDevice.label\", oDevice.label)"));
+            Assert.Equal("x = \"C:\\\\\" + oDevice.FullName()", Process("x = \"C:\\\\\" + oDevice.fullname"));
+            Assert.Equal("MsgBox(oDevice.Label,start-oDevice.Label)", Process("MsgBox(oDevice.label,start-oDevice.label)"));
         }
 
         [Fact]
