@@ -37,7 +37,10 @@ namespace Vallerel.Misc.VBS
 		/// </summary>
 		public MainWindow()
 		{
-			CheckDependencies();
+			if(!CheckDependencies())
+			{
+				return;
+			}
 			InitializeComponent();
 
 			csharpctrl = new FastColoredTextBox();
@@ -68,7 +71,7 @@ namespace Vallerel.Misc.VBS
 			VBSTransformer.GetTransformer().LoadGrammarAsync();
 		}
 
-		private void CheckDependencies()
+		private bool CheckDependencies()
 		{
 			string notfound = CheckDependencies(new string[] {
 				  "CalithaLib.dll"
@@ -83,9 +86,11 @@ namespace Vallerel.Misc.VBS
 				sb.AppendLine();
 				sb.Append(notfound);
 				MessageBox.Show(sb.ToString(), "VBS Converter", MessageBoxButton.OK, MessageBoxImage.Error);
-				// Shutdown does not stop this constructor, so the code after it still runs.
+				// Shutdown does not stop the constructor, so it returns on false.
 				App.Current.Shutdown();
+				return false;
 			}
+			return true;
 		}
 
 		public string GetApplicationDirectory()
@@ -242,19 +247,29 @@ namespace Vallerel.Misc.VBS
 			switch(codetype)
 			{
 				case CodeType.VBS:
-					nav = vbsnav;
+					nav = new List<Navigation>();
 					// Matches only headers that have parentheses on a single line, for example
 					// "Sub Foo(a, b)".
 					regex = new Regex(@"^\s*(?<type>(Function|Sub))\s*(?<name>\S*)\s*\((?<args>.*)\)\s*$", RegexOptions.Multiline);
 					break;
 				case CodeType.CSharp:
-					nav = csharpnav;
+					nav = new List<Navigation>();
 					// Matches only lines that start with "private ", which is how
 					// MethodDeclBuilder emits methods.
 					regex = new Regex(@"^\s*private (?<type>\S*)\s*(?<name>\S*)\((?<args>.*)\)\s*$", RegexOptions.Multiline);
 					break;
 			}
 			GetNavigation(ref text, nav, lines, regex);
+			// Each run fills a list of its own and only then hands it on, so no thread changes a
+			// list that another one reads.
+			if(codetype == CodeType.VBS)
+			{
+				vbsnav = nav;
+			}
+			else
+			{
+				csharpnav = nav;
+			}
 		}
 
 		private void GetNavigation(ref string text, IList<Navigation> list, string[] lines, Regex regex)
@@ -348,14 +363,18 @@ namespace Vallerel.Misc.VBS
 				currentscript = s;
 				csharpctrl.Text = string.Empty;
 				vbsctrl.Text = string.Empty;
+				UpdateTitle();
 				if(s != null)
 				{
 					string vbs = string.Empty;
 					// LoadFile runs on a worker thread. On failure it shows a MessageBox from that
 					// thread and returns an empty string.
 					vbs = await Task.Run(() => vbs = LoadFile(s.Path));
-					vbsctrl.Text = vbs;
-					UpdateTitle();
+					// A script chosen while this one was read is current now and fills the editor.
+					if(s == currentscript)
+					{
+						vbsctrl.Text = vbs;
+					}
 				}
 			}
 		}
