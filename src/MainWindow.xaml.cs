@@ -240,20 +240,18 @@ namespace Vallerel.Misc.VBS
 		/// </summary>
 		private void UpdateNavigation(CodeType codetype, ref string code)
 		{
-			IList<Navigation> nav = null;
+			IList<Navigation> nav = new List<Navigation>();
 			string text = code;
 			Regex regex = null;
 			string[] lines = code.Split(new char[] { '\n' });
 			switch(codetype)
 			{
 				case CodeType.VBS:
-					nav = new List<Navigation>();
 					// Matches only headers that have parentheses on a single line, for example
 					// "Sub Foo(a, b)".
 					regex = new Regex(@"^\s*(?<type>(Function|Sub))\s*(?<name>\S*)\s*\((?<args>.*)\)\s*$", RegexOptions.Multiline);
 					break;
 				case CodeType.CSharp:
-					nav = new List<Navigation>();
 					// Matches only lines that start with "private ", which is how
 					// MethodDeclBuilder emits methods.
 					regex = new Regex(@"^\s*private (?<type>\S*)\s*(?<name>\S*)\((?<args>.*)\)\s*$", RegexOptions.Multiline);
