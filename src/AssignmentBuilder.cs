@@ -1,3 +1,5 @@
+using com.calitha.goldparser;
+
 namespace Vallerel.Misc.VBS
 {
 
@@ -53,10 +55,10 @@ namespace Vallerel.Misc.VBS
             }
            
             for (int i = 0; i < _reduction.Tokens.Length; i++) {
-                com.calitha.goldparser.Token token = _reduction.Tokens[i];
-                if (token is com.calitha.goldparser.NonterminalToken)
+                Token token = _reduction.Tokens[i];
+                if (token is NonterminalToken)
                 {
-                    if (string.Equals(((com.calitha.goldparser.Symbol)((com.calitha.goldparser.NonterminalToken)token).Symbol).Name, "LeftExpr")) {
+                    if (string.Equals(((NonterminalToken)token).Symbol.Name, "LeftExpr")) {
                         if (newdecl != null)
                         {
                             // Prefixes the type only on the first assignment, which makes it a

@@ -38,7 +38,7 @@ namespace Vallerel.Misc.VBS
 			for(int i = 0; i < _reduction.Tokens.Length; i++)
 			{
 				Token token = _reduction.Tokens[i];
-				if(token is NonterminalToken && ((token as NonterminalToken).Symbol as Symbol).Name.Equals("Expr"))
+				if(token is NonterminalToken && (token as NonterminalToken).Symbol.Name.Equals("Expr"))
 				{
 					string data = _data[i];
 					// Text such as "(a) And (b)" starts and ends with parentheses but is not one

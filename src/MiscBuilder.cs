@@ -13,7 +13,7 @@ namespace Vallerel.Misc.VBS
 			for(int i = 0; i < _reduction.Tokens.Length; i++)
 			{
 				Token token = _reduction.Tokens[i];
-				if(token is TerminalToken && ((token as TerminalToken).Symbol as Symbol).Name.Equals("StringLiteral"))
+				if(token is TerminalToken && (token as TerminalToken).Symbol.Name.Equals("StringLiteral"))
 				{
 					// Strips the outer quotes, doubles backslashes, and turns VBScript's "" into
 					// \". For example, "a""b\c" becomes "a\"b\\c".

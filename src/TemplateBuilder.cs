@@ -66,7 +66,7 @@ namespace Vallerel.Misc.VBS
 					_data[i] = builder.Build(0);
 					// Runs right after each child is built, so a subclass can record scope data
 					// before the later children are built.
-					OnReductionBuilt(i, ((Symbol)nt.Symbol).Name);
+					OnReductionBuilt(i, nt.Symbol.Name);
 				}
 				else
 				{
