@@ -108,15 +108,15 @@ namespace Vallerel.Misc.VBS
             // if still not defined, analyse name
             if (string.IsNullOrEmpty(type)) {
                 // Order matters: "str" must be tested before "s".
-                if (CheckHungarionNotation(name, "n")) {
+                if (CheckHungarianNotation(name, "n")) {
                     return "int";
-                } else if (CheckHungarionNotation(name, "i")) {
+                } else if (CheckHungarianNotation(name, "i")) {
                     return "int";
-                } else if (CheckHungarionNotation(name, "str")) {
+                } else if (CheckHungarianNotation(name, "str")) {
                     return "string";
-                } else if (CheckHungarionNotation(name, "s")) {
+                } else if (CheckHungarianNotation(name, "s")) {
                     return "string";
-                } else if (CheckHungarionNotation(name, "b")) {
+                } else if (CheckHungarianNotation(name, "b")) {
                     return "bool";
                 }
                 return "var";
@@ -128,7 +128,7 @@ namespace Vallerel.Misc.VBS
         /// Matches only if the prefix is followed by an uppercase letter, so "sName" matches but
         /// "size" does not. The prefix test is case-sensitive.
         /// </summary>
-        private bool CheckHungarionNotation(string name, string prefix) { 
+        private bool CheckHungarianNotation(string name, string prefix) { 
             if( name.StartsWith(prefix) && name.Length > prefix.Length ) {
                 char character = name[prefix.Length];
                 if( character >= 'A' && character <= 'Z' ) {

@@ -20,13 +20,13 @@ namespace Vallerel.Misc.VBS
 
         private string GetArgType(string name)
         {
-            if( CheckHungarionNotation(name, "n") ) return "int";
-            if (CheckHungarionNotation(name, "i")) return "int";
+            if( CheckHungarianNotation(name, "n") ) return "int";
+            if (CheckHungarianNotation(name, "i")) return "int";
           
-            if (CheckHungarionNotation(name, "str")) return "string";
-            if (CheckHungarionNotation(name, "s")) return "string";
+            if (CheckHungarianNotation(name, "str")) return "string";
+            if (CheckHungarianNotation(name, "s")) return "string";
             
-            if (CheckHungarionNotation(name, "b")) return "bool";
+            if (CheckHungarianNotation(name, "b")) return "bool";
 
             if (name.Equals("oDevice", StringComparison.CurrentCultureIgnoreCase)) return "Plt.IComosDDevice";
             if (name.Equals("oSpec", StringComparison.CurrentCultureIgnoreCase)) return "Plt.IComosDSpecification";
@@ -34,7 +34,7 @@ namespace Vallerel.Misc.VBS
             return "object";
         }
 
-        private bool CheckHungarionNotation(string name, string prefix)
+        private bool CheckHungarianNotation(string name, string prefix)
         {
             if (name.StartsWith(prefix) && name.Length > prefix.Length)
             {

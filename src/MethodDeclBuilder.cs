@@ -75,23 +75,23 @@ namespace Vallerel.Misc.VBS
 		/// </summary>
 		private string GetArgType(string name)
 		{
-			if(CheckHungarionNotation(name, "n"))
+			if(CheckHungarianNotation(name, "n"))
 			{
 				return "int";
 			}
-			if(CheckHungarionNotation(name, "i"))
+			if(CheckHungarianNotation(name, "i"))
 			{
 				return "int";
 			}
-			if(CheckHungarionNotation(name, "str"))
+			if(CheckHungarianNotation(name, "str"))
 			{
 				return "string";
 			}
-			if(CheckHungarionNotation(name, "s"))
+			if(CheckHungarianNotation(name, "s"))
 			{
 				return "string";
 			}
-			if(CheckHungarionNotation(name, "b"))
+			if(CheckHungarianNotation(name, "b"))
 			{
 				return "bool";
 			}
@@ -116,7 +116,7 @@ namespace Vallerel.Misc.VBS
 		/// The prefix must be followed by an uppercase letter, so "nCount" matches "n" and "name"
 		/// does not. The check is case-sensitive.
 		/// </summary>
-		private bool CheckHungarionNotation(string name, string prefix)
+		private bool CheckHungarianNotation(string name, string prefix)
 		{
 			if(name.StartsWith(prefix) && name.Length > prefix.Length)
 			{
