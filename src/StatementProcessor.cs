@@ -51,21 +51,21 @@ namespace Vallerel.Misc.VBS {
 		/// <summary>
 		/// Replaces the buffered member name with its registered spelling, matched
 		/// case-insensitively through the lowercase key. Unknown names are left untouched. "()" is
-		/// appended only when the registered type is not the zero value and the caller found no '('
-		/// after the name.
+		/// appended only when the registered type is not Property and the caller found no '(' after
+		/// the name.
 		/// </summary>
 		protected void TransformSymbol(System.Text.StringBuilder sb,bool brackets) {
 
 			// Keys are stored in lowercase by AddProcedure, so the lookup must lowercase too.
 			// ToLower uses the current culture.
-			string sbtemp = sb.ToString().ToLower();
-			Procedure temp;
+			string key = sb.ToString().ToLower();
+			Procedure procedure;
 
-			if (procedures.TryGetValue(sbtemp, out temp)) {
+			if (procedures.TryGetValue(key, out procedure)) {
 
 				sb.Clear();
-				sb.Append(temp.Name);
-				if(temp.Type != 0 && !brackets ) {
+				sb.Append(procedure.Name);
+				if(procedure.Type != ProcedureType.Property && !brackets ) {
 					sb.Append("()");
 				}
 
@@ -100,21 +100,21 @@ namespace Vallerel.Misc.VBS {
 		/// </summary>
 		private void TransformVariable(System.Text.StringBuilder sb) {
 
-			string sbtemp = sb.ToString();
+			string name = sb.ToString();
 
-			if (string.IsNullOrWhiteSpace(sbtemp)){
+			if (string.IsNullOrWhiteSpace(name)){
 				return;
 			}
 
 			// Keywords are never looked up as variables, so a variable named like one cannot
 			// rename it.
-			if (IsKeyWord(sbtemp)) {
+			if (IsKeyWord(name)) {
 				return;
 			}
 
 			// The lookup relies on the scope that is current at call time, so the same statement
 			// can be rewritten differently in another scope.
-			Variable v = Scope.GetScope().GetVariable(sbtemp);
+			Variable v = Scope.GetScope().GetVariable(name);
 			if(v != null) {
 				sb.Clear();
 				sb.Append(v.Name);
@@ -125,16 +125,16 @@ namespace Vallerel.Misc.VBS {
         /// The comparison is ordinal and case-sensitive, so only these exact lowercase spellings
         /// count as keywords. "If" or "TRUE" would still go to the scope lookup.
         /// </summary>
-        private bool IsKeyWord(string temp) {
+        private bool IsKeyWord(string name) {
 
-            if (String.Equals(temp, "if")) { return true;}
-            if (String.Equals(temp, "null")) { return true;}
-            if (String.Equals(temp, "true")) { return true;}
-            if (String.Equals(temp, "false")) { return true; }
-            if (String.Equals(temp, "for")) { return true; }
-            if (String.Equals(temp, "while")) { return true; }
-            if (String.Equals(temp, "loop")) { return true; }
-            if (String.Equals(temp, "return")) { return true; }
+            if (String.Equals(name, "if")) { return true;}
+            if (String.Equals(name, "null")) { return true;}
+            if (String.Equals(name, "true")) { return true;}
+            if (String.Equals(name, "false")) { return true; }
+            if (String.Equals(name, "for")) { return true; }
+            if (String.Equals(name, "while")) { return true; }
+            if (String.Equals(name, "loop")) { return true; }
+            if (String.Equals(name, "return")) { return true; }
 
 
 
@@ -2069,7 +2069,7 @@ namespace Vallerel.Misc.VBS {
 			bool isVariable = true;
 			// Marks the first character of an identifier. Digits are rejected there, so a number
 			// such as "1" after a reset character is copied through rather than buffered.
-			bool isTLV = true;
+			bool isIdentifierStart = true;
 
 
 			char c;
@@ -2107,12 +2107,12 @@ namespace Vallerel.Misc.VBS {
 				// buffer is then transformed and flushed before that character is written. This
 				// keeps the output order intact: the identifier comes first, then its terminator.
 				if(isSymbol || isVariable) { 
-					// isTLV is passed as "start", so digits are accepted only after the first
-					// buffered character.
-					if(IsValidCharacter(c,isTLV)) {
+					// isIdentifierStart is passed as "start", so digits are accepted only after the
+					// first buffered character.
+					if(IsValidCharacter(c,isIdentifierStart)) {
 						buffer.Append(c);
 						used = true;
-						isTLV = false;
+						isIdentifierStart = false;
 						// a variable may not start with a number if we need to go on
 					} else {
 						// current character is not valid and we have the buffer filled
@@ -2148,16 +2148,14 @@ namespace Vallerel.Misc.VBS {
 						// identifier is looked up as a variable.
 						isVariable = true;
 						isSymbol = false;
-					isTLV = true;
+					isIdentifierStart = true;
 				}
-					// "&!" is a bitwise AND of two bools with a negated operand. Both sides are
-					// evaluated, but the result equals "&& !isString".
-					if(c == '.' &! isString) {
+					if(c == '.' && !isString) {
 						// After a dot the next identifier is a member name, so it is looked up in
 						// the procedure table instead of the scope.
 						isSymbol = true;
 						isVariable = false;
-					isTLV = true;
+					isIdentifierStart = true;
 				}
 
 
@@ -2181,7 +2179,7 @@ namespace Vallerel.Misc.VBS {
 
 			// An identifier at the very end of the line has no terminating character. It is
 			// flushed here with brackets=false, so a trailing member always gets "()" if its type
-			// is non-zero.
+			// is not Property.
 			if(buffer.Length > 0) {
 				if (isSymbol) {
 					TransformSymbol(buffer,false);
