@@ -68,9 +68,9 @@ namespace Vallerel.Misc.VBS
         public Variable GetVariable(string name)
         {
             Variable found;
-            for (int raise = level; raise >= 0; raise--)
+            for (int depth = level; depth >= 0; depth--)
             {
-                if (variables[raise].TryGetValue(name.ToLower(), out found))
+                if (variables[depth].TryGetValue(name.ToLower(), out found))
                 {
                     return found;
                 }
@@ -78,16 +78,16 @@ namespace Vallerel.Misc.VBS
             return null;
         }
 
-        private bool IsKeyWord(string temp)
+        private bool IsKeyWord(string name)
         {
-            if (string.Equals(temp, "if")) return true;
-            if (string.Equals(temp, "null")) return true;
-            if (string.Equals(temp, "true")) return true;
-            if (string.Equals(temp, "false")) return true;
-            if (string.Equals(temp, "for")) return true;
-            if (string.Equals(temp, "while")) return true;
-            if (string.Equals(temp, "loop")) return true;
-            if (string.Equals(temp, "return")) return true;
+            if (string.Equals(name, "if")) return true;
+            if (string.Equals(name, "null")) return true;
+            if (string.Equals(name, "true")) return true;
+            if (string.Equals(name, "false")) return true;
+            if (string.Equals(name, "for")) return true;
+            if (string.Equals(name, "while")) return true;
+            if (string.Equals(name, "loop")) return true;
+            if (string.Equals(name, "return")) return true;
             return false;
         }
     }

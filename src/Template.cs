@@ -20,10 +20,10 @@ namespace Vallerel.Misc.VBS
             var output = template;
             output = output.Replace("{","{{");
             output = output.Replace("}", "}}");
-            for (int raise = count; raise >= 0; raise--)
+            for (int index = count; index >= 0; index--)
             {
-                var key1 = "@"+raise.ToString();
-                var key2 = "{" + raise.ToString() + "}";
+                var key1 = "@"+index.ToString();
+                var key2 = "{" + index.ToString() + "}";
                 output = output.Replace(key1, key2);
             }
             output = output.Replace("\\n", Environment.NewLine);
