@@ -64,38 +64,38 @@ namespace Vallerel.Misc.VBS
             switch (_typestr) {
                 case "<NotExpr> ::= Not <NotExpr>":
                     // The expr capture is \S*, so operands containing spaces do not match.
-                    Regex myRegex1 = new Regex(@"\!\((?<expr>\S*)\s==\s(?<expr2>null)\)");
-                    if (myRegex1.Match(_transformation).Success)
+                    Regex notNullRegex = new Regex(@"\!\((?<expr>\S*)\s==\s(?<expr2>null)\)");
+                    if (notNullRegex.Match(_transformation).Success)
                     {
-                        _transformation = myRegex1.Replace( _transformation, "($1 != $2)" );
+                        _transformation = notNullRegex.Replace( _transformation, "($1 != $2)" );
                     }
                     break;
                 case "<CompareExpr> ::= <CompareExpr> > <ConcatExpr>":
-                    Regex myRegex2 = new Regex(@"^Len\((?<expr>[^ \(\)\.]*)\)\s*>\s*0$");
-                    if (myRegex2.Match(_transformation).Success)
+                    Regex lenAboveZeroRegex = new Regex(@"^Len\((?<expr>[^ \(\)\.]*)\)\s*>\s*0$");
+                    if (lenAboveZeroRegex.Match(_transformation).Success)
                     {
-                        _transformation = myRegex2.Replace( _transformation, "!String.IsNullOrEmpty($1)" );
+                        _transformation = lenAboveZeroRegex.Replace( _transformation, "!String.IsNullOrEmpty($1)" );
                     }
                     break;
                 case "<CompareExpr> ::= <CompareExpr> <> <ConcatExpr>":
-                    Regex myRegex3 = new Regex(@"^(?<expr>[^ \(\)\.]*)\s*!=\s*\""\""$");
-                    if (myRegex3.Match(_transformation).Success)
+                    Regex notEmptyRegex = new Regex(@"^(?<expr>[^ \(\)\.]*)\s*!=\s*\""\""$");
+                    if (notEmptyRegex.Match(_transformation).Success)
                     {
-                        _transformation = myRegex3.Replace( _transformation, "!String.IsNullOrEmpty($1)" );
+                        _transformation = notEmptyRegex.Replace( _transformation, "!String.IsNullOrEmpty($1)" );
                     }
                     break;
                 case "<CompareExpr> ::= <CompareExpr> = <ConcatExpr>":
-                    Regex myRegex4 = new Regex(@"^Len\((?<expr>[^ \(\)\.]*)\)\s*==\s*0$");
-                    if (myRegex4.Match(_transformation).Success)
+                    Regex lenZeroRegex = new Regex(@"^Len\((?<expr>[^ \(\)\.]*)\)\s*==\s*0$");
+                    if (lenZeroRegex.Match(_transformation).Success)
                     {
-                        _transformation = myRegex4.Replace(_transformation, "String.IsNullOrEmpty($1)");
+                        _transformation = lenZeroRegex.Replace(_transformation, "String.IsNullOrEmpty($1)");
                         // When the Len form matches, the empty-string check is skipped.
                         break;
                     }
-                    Regex myRegex5 = new Regex(@"^(?<expr>[^ \(\)\.]*)\s*==\s*\""\""$");
-                    if (myRegex5.Match(_transformation).Success)
+                    Regex emptyRegex = new Regex(@"^(?<expr>[^ \(\)\.]*)\s*==\s*\""\""$");
+                    if (emptyRegex.Match(_transformation).Success)
                     {
-                        _transformation = myRegex5.Replace(_transformation, "String.IsNullOrEmpty($1)");
+                        _transformation = emptyRegex.Replace(_transformation, "String.IsNullOrEmpty($1)");
                     }
                     break;
                 default:
