@@ -36,7 +36,7 @@ namespace Vallerel.Misc.VBS
         /// Hides Window.ShowDialog; the license text and lists are filled on every call before the
         /// modal dialog opens.
         /// </summary>
-        public void ShowDialog()
+        public new void ShowDialog()
         {
             ShowLicenseInformation();
             StringBuilder sb = new StringBuilder();
