@@ -122,7 +122,7 @@ namespace Vallerel.Misc.VBS
 		private async void Vbsctrl_TextChangedDelayed(object sender, FastColoredTextBoxNS.TextChangedEventArgs e)
 		{
 			string vbs = vbsctrl.Text;
-			await Task.Run(() => UpdateNavigation(CodeType.VBS, ref vbs));
+			await Task.Run(() => UpdateNavigation(CodeType.VBS, vbs));
 			FillNavigation();
 		}
 
@@ -238,10 +238,9 @@ namespace Vallerel.Misc.VBS
 		/// Both languages use the same Regex with a method-header pattern on each line. Start is
 		/// the 0-based index of the line.
 		/// </summary>
-		private void UpdateNavigation(CodeType codetype, ref string code)
+		private void UpdateNavigation(CodeType codetype, string code)
 		{
 			IList<Navigation> nav = new List<Navigation>();
-			string text = code;
 			Regex regex = null;
 			string[] lines = code.Split(new char[] { '\n' });
 			switch(codetype)
@@ -257,7 +256,7 @@ namespace Vallerel.Misc.VBS
 					regex = new Regex(@"^\s*private (?<type>\S*)\s*(?<name>\S*)\((?<args>.*)\)\s*$", RegexOptions.Multiline);
 					break;
 			}
-			GetNavigation(ref text, nav, lines, regex);
+			GetNavigation(nav, lines, regex);
 			// Each run fills a list of its own and only then hands it on, so no thread changes a
 			// list that another one reads.
 			if(codetype == CodeType.VBS)
@@ -270,7 +269,7 @@ namespace Vallerel.Misc.VBS
 			}
 		}
 
-		private void GetNavigation(ref string text, IList<Navigation> list, string[] lines, Regex regex)
+		private void GetNavigation(IList<Navigation> list, string[] lines, Regex regex)
 		{
 			list.Clear();
 			for(var i = 0; i < lines.Length; i++)
@@ -292,7 +291,7 @@ namespace Vallerel.Misc.VBS
 		private string GetCSharpCode(string vbs)
 		{
 			string output = VBSTransformer.GetTransformer().GetCSharpCode(vbs);
-			UpdateNavigation(CodeType.CSharp, ref output);
+			UpdateNavigation(CodeType.CSharp, output);
 			return output;
 		}
 
@@ -330,10 +329,10 @@ namespace Vallerel.Misc.VBS
 			ComboBoxItem selectedItem = vbsnavctrl.SelectedItem as ComboBoxItem;
 			if(selectedItem != null)
 			{
-				Navigation vbsnav = (Navigation)selectedItem.Tag;
+				Navigation selected = (Navigation)selectedItem.Tag;
 				// Start is 0-based, and 1 is added before calling Navigate.
-				vbsctrl.Navigate(vbsnav.Start+1);
-				var csnav = csharpnav.FirstOrDefault((x) => x.Name == vbsnav.Name);
+				vbsctrl.Navigate(selected.Start+1);
+				var csnav = csharpnav.FirstOrDefault((x) => x.Name == selected.Name);
 				if(csnav != null)
 				{
 					csharpctrl.Navigate(csnav.Start+1);
@@ -364,10 +363,9 @@ namespace Vallerel.Misc.VBS
 				UpdateTitle();
 				if(s != null)
 				{
-					string vbs = string.Empty;
 					// LoadFile runs on a worker thread. On failure it shows a MessageBox from that
 					// thread and returns an empty string.
-					vbs = await Task.Run(() => vbs = LoadFile(s.Path));
+					string vbs = await Task.Run(() => LoadFile(s.Path));
 					// A script chosen while this one was read is current now and fills the editor.
 					if(s == currentscript)
 					{
