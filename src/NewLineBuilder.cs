@@ -25,7 +25,7 @@ namespace Vallerel.Misc.VBS
 			Queue<Comment> queue = commentQueue.GetQueue();
 			// Holds the source line of this newline. If it is not an int, comparing null with >=
 			// gives false and no comment is emitted.
-			int? i = _reduction.UserObject as int?;
+			int? line = _reduction.UserObject as int?;
 			StringBuilder sb = null;
 			if(queue != null && queue.Count > 0)
 			{
@@ -34,7 +34,7 @@ namespace Vallerel.Misc.VBS
 				// check stops before Peek runs on an empty queue.
 				while((comment = queue.Peek()) != null)
 				{
-					if(i >= comment.Line)
+					if(line >= comment.Line)
 					{
 						if(sb == null)
 						{
@@ -45,7 +45,7 @@ namespace Vallerel.Misc.VBS
 						}
 						if(_debug)
 						{
-							sb.AppendLine(string.Format("NL: {0} CM: {1} > {2}", i, comment.Line, GetCommentText(comment)));
+							sb.AppendLine(string.Format("NL: {0} CM: {1} > {2}", line, comment.Line, GetCommentText(comment)));
 						}
 						else
 						{
@@ -65,7 +65,7 @@ namespace Vallerel.Misc.VBS
 			}
 			if(_debug)
 			{
-				return i.ToString() + (sb != null ? sb.ToString() : Environment.NewLine);
+				return line.ToString() + (sb != null ? sb.ToString() : Environment.NewLine);
 			}
 			else
 			{
