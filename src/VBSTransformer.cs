@@ -95,7 +95,7 @@ namespace Vallerel.Misc.VBS
             sbout.AppendLine("// Because of a syntax error the code could not be transformed");
             sbout.AppendLine();
             sbout.AppendLine("/*");
-            sbout.AppendLine(string.Format( "{0}", _parser.GetErrorMsg() ));
+            sbout.AppendLine(_parser.GetErrorMsg());
             sbout.AppendLine("*/");
         }
 
