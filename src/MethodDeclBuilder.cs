@@ -61,10 +61,10 @@ namespace Vallerel.Misc.VBS
 			string[] args = arglist.Split(',');
 			foreach(string arg in args)
 			{
-				string[] types = arg.Trim().Split(' ');
-				if(types.Length == 2)
+				string[] words = arg.Trim().Split(' ');
+				if(words.Length == 2)
 				{
-					Scope.GetScope().RegisterVariable(types[1], types[0]);
+					Scope.GetScope().RegisterVariable(words[1], words[0]);
 				}
 			}
 		}
