@@ -106,7 +106,7 @@ namespace Vallerel.Misc.VBS
         /// </summary>
         public void PrepareVBS(ref string vbs) {
 
-            StringBuilder sinner = new StringBuilder();
+            StringBuilder sbout = new StringBuilder();
             // Splitting on '\n' leaves any '\r' on each line until Trim removes it.
             string[] lines = vbs.Split('\n');
             StringBuilder sbcomments = new StringBuilder();
@@ -135,30 +135,30 @@ namespace Vallerel.Misc.VBS
                         }
                     } else {
                         if (sbcomments.Length > 0) {
-                            sinner.Append(sbcomments.ToString());
-                            sinner.Append('\n');
+                            sbout.Append(sbcomments.ToString());
+                            sbout.Append('\n');
                             // Lines end in "\n\r".
-                            sinner.Append('\r');
+                            sbout.Append('\r');
                             sbcomments.Clear();
                         }
                         if (!line.EndsWith("_")) {
-                            sinner.Append(line);
-                            sinner.Append('\n');
-                            sinner.Append('\r');
+                            sbout.Append(line);
+                            sbout.Append('\n');
+                            sbout.Append('\r');
                         } else {
                             // The continuation mark is replaced by a space and no line break, so
                             // the next line joins this one.
-                            sinner.Append(line.Substring(0, line.Length - 1) + " ");
+                            sbout.Append(line.Substring(0, line.Length - 1) + " ");
                         }
                     }
                 }
 
             }
             // A trailing comment block is flushed here; with none, an empty line is still added.
-            sinner.Append(sbcomments.ToString());
-            sinner.Append('\n');
-            sinner.Append('\r');
-            vbs = sinner.ToString();
+            sbout.Append(sbcomments.ToString());
+            sbout.Append('\n');
+            sbout.Append('\r');
+            vbs = sbout.ToString();
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Vallerel.Misc.VBS
             string[] lines = code.Split('\n');
             StringBuilder sb = new StringBuilder();
             int indent = 0;
-            string inner = string.Empty;
+            string indentation = string.Empty;
             for (int i = 0; i < lines.Length; i++) {
                 string line = lines[i].Replace((char)(1), '|');
                 line = line.Trim();
@@ -218,8 +218,8 @@ namespace Vallerel.Misc.VBS
                             // opening brace.
                             indent--;
                         }
-                        inner = new string(' ', indent * 4);
-                        sb.AppendLine(inner + line.Trim());
+                        indentation = new string(' ', indent * 4);
+                        sb.AppendLine(indentation + line.Trim());
                         if (line.StartsWith("{"))
                         {
                             indent++;
